@@ -20,9 +20,9 @@ captura.textPrint = new GameObject("TextPrint");
 captura.ButtonBack = new GameObject("ButtonBack");
 GameObject.scene.ForEach(o => o.SendMessage("Start"));
 GameObject.Find("Pergunta1").SendMessage("DesabilitarEsseBotao");
-captura.gameObject.SendMessage("OnGUI");
 Input.keyUp = KeyCode.Mouse0;
 captura.gameObject.SendMessage("Update");
+captura.gameObject.SendMessage("OnGUI");
 foreach (GameObject o in GameObject.scene)
 {
 	if (o.GetComponent<Dropdown>() is Dropdown d)

@@ -51,7 +51,7 @@ public class ScreenCapture : MonoBehaviour
 
 		if(shot == true)
 		{
-			GUI.DrawTexture(new Rect(Screen.width,Screen.height,Screen.width,Screen.height),screenCap,ScaleMode.ScaleToFit,true);
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),screenCap,ScaleMode.ScaleToFit,true);
 		}
 	}
 

@@ -68,7 +68,7 @@ namespace UnityEngine
 	public enum KeyCode { None, Mouse0 }
 	public class WaitForEndOfFrame { }
 	public static class Screen { public static int width = 800, height = 600; }
-	public static class GUI { public static void DrawTexture(Rect position, Texture2D image, ScaleMode scaleMode = 0, bool alphaBlend = true) { } }
+	public static class GUI { public static Rect lastDrawn; public static void DrawTexture(Rect position, Texture2D image, ScaleMode scaleMode = 0, bool alphaBlend = true) => lastDrawn = position; }
 	public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 
 	public static class Input

@@ -7,7 +7,6 @@ public class QuizTests
 
 	public QuizTests() => Environment.SetEnvironmentVariable("HOME", Path.GetDirectoryName(pictures));
 
-	// Runs the example and returns what it prints.
 	private static string Jogar(params string[] args)
 	{
 		StringWriter saida = new();
@@ -26,6 +25,7 @@ public class QuizTests
 	public void CliqueNaTelaFinalSalvaOCertificadoUmaVez()
 	{
 		Jogar("Ana");
+		Assert.Equal(new Rect(0, 0, 800, 600), GUI.lastDrawn);
 		string certificado = Assert.Single(Directory.GetFiles(pictures, "QuizzSangueCertificado.pngAna*"));
 		Assert.Equal(new byte[] { 0, 0, 3, 32, 0, 0, 2, 88 }, File.ReadAllBytes(certificado)[16..24]);
 		File.Delete(certificado);
