@@ -13,8 +13,7 @@ public class ColocarValorAnoDropDownAumentando : MonoBehaviour
         {
             // Years run from 2019 up to 2118, giving 100 entries added after any options the
             // dropdown already has.
-            Dropdown.OptionData op1 = new Dropdown.OptionData(i.ToString());
-            dropAno.options.Add(op1);
+            dropAno.options.Add(new Dropdown.OptionData(i.ToString()));
         }
     }
 }
@@ -30,8 +29,7 @@ public class ColocarValoresAnoDropDownScript : MonoBehaviour
         for (int i = anoAtual; i > anoAtual - 100; i--)
         {
             // Years run down from 2018 to 1919, newest first, giving 100 entries.
-            Dropdown.OptionData op1 = new Dropdown.OptionData(i.ToString());
-            dropAno.options.Add(op1);
+            dropAno.options.Add(new Dropdown.OptionData(i.ToString()));
         }
     }
 }
